@@ -125,12 +125,12 @@ namespace RstHSA.RDX.Wpf.Autofac
                     return new OptaneMainViewModel(resourceFetcher, optaneDiskPairs, contextFunc, () => new OptaneDisabledViewModel());
                 }).As<IOptaneMainViewModel>();
 
-            _ = containerBuilder.Register<IMainViewModel>(ctx =>
+            _ = containerBuilder.Register<IMainViewModel>((ctx, parameters) =>
             {
                 var optaneVm = ctx.Resolve<IOptaneMainViewModel>();
                 var aboutVm = ctx.Resolve<IAboutViewModel>();
                 return new MainViewModel(
-                    FlowUiDirection.LeftToRight,
+                    parameters.TypedAs<FlowUiDirection>(),
                     optaneVm,
                     aboutVm,
                     manageVm: null,

@@ -1,0 +1,7 @@
+namespace RST.Data
+{
+    public enum DataSourceType
+    {
+        Wmi
+    }
+}

@@ -1,0 +1,4 @@
+namespace RST.Data
+{
+    public record Disk(ulong Handle, string Name);
+}

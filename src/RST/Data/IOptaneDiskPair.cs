@@ -1,0 +1,9 @@
+namespace RST.Data
+{
+    public interface IOptaneDiskPair
+    {
+        ulong FastDiskHandle { get; }
+
+        ulong SlowDiskHandle { get; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace RST.Data
+{
+    public interface IRstData
+    {
+        IReadOnlyList<Disk> Disks { get; }
+
+        IReadOnlyList<IOptaneDiskPair> OptaneDiskPairs { get; }
+    }
+}

@@ -1,0 +1,4 @@
+namespace RST.Data
+{
+    public record OptaneDiskPair(ulong FastDiskHandle, ulong SlowDiskHandle) : IOptaneDiskPair;
+}

@@ -1,0 +1,8 @@
+namespace RST.Data.SessionData
+{
+    public enum StyleEnum
+    {
+        Default,
+        HighContrast
+    }
+}

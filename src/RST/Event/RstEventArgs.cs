@@ -1,0 +1,8 @@
+using System;
+
+namespace RST.Event
+{
+    public class RstEventArgs : EventArgs
+    {
+    }
+}

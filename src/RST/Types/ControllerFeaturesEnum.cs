@@ -1,0 +1,6 @@
+namespace RST.Types
+{
+    public enum ControllerFeaturesEnum
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using RstHsaMwRpcClientInterface;
+
+namespace RstHSA.RDX.Wpf.Autofac
+{
+    public class MockRstActions : IRstActions
+    {
+    }
+}

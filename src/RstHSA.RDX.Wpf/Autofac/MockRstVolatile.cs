@@ -1,0 +1,8 @@
+using RstInterfaces.Volatile;
+
+namespace RstHSA.RDX.Wpf.Autofac
+{
+    public class MockRstVolatile : IRstVolatile
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RstHsaMwRpcClientInterface
+{
+    public interface IRstActions
+    {
+    }
+}

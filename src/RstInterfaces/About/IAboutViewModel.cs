@@ -1,0 +1,7 @@
+namespace RstInterfaces.About
+{
+    public interface IAboutViewModel
+    {
+        string Version { get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace RstInterfaces.ActivityManagement
+{
+    public interface IContext
+    {
+    }
+}

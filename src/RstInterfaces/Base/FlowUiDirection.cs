@@ -1,0 +1,8 @@
+namespace RstInterfaces.Base
+{
+    public enum FlowUiDirection
+    {
+        LeftToRight,
+        RightToLeft
+    }
+}

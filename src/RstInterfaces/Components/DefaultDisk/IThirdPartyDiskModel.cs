@@ -1,0 +1,8 @@
+using RstInterfaces.Components.Disk;
+
+namespace RstInterfaces.Components.DefaultDisk
+{
+    public interface IThirdPartyDiskModel : IDiskModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace RstInterfaces.Components.Disk
+{
+    public interface IDiskModel
+    {
+        ulong Id { get; }
+
+        string Name { get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace RstInterfaces.Components.Disk
+{
+    public interface IDiskViewModel
+    {
+    }
+}

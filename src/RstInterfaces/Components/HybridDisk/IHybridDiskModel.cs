@@ -1,0 +1,6 @@
+namespace RstInterfaces.Components.HybridDisk
+{
+    public interface IHybridDiskModel
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RstInterfaces.Components
+{
+    public interface IControllerModel
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RstInterfaces.Components.Port
+{
+    public interface IPortModel
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RstInterfaces.Informations
+{
+    public interface IInformationsViewModel
+    {
+    }
+}

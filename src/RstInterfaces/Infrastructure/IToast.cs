@@ -1,0 +1,9 @@
+using RstInterfaces.Utils;
+
+namespace RstInterfaces.Infrastructure
+{
+    public interface IToast
+    {
+        void Show(ResourceKeys title, string? message);
+    }
+}

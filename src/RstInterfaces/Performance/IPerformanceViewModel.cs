@@ -1,0 +1,6 @@
+namespace RstInterfaces.Performance
+{
+    public interface IPerformanceViewModel
+    {
+    }
+}

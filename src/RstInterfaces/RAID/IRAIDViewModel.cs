@@ -1,0 +1,6 @@
+namespace RstInterfaces.RAID
+{
+    public interface IRAIDViewModel
+    {
+    }
+}

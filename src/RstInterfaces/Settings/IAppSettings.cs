@@ -1,0 +1,6 @@
+namespace RstInterfaces.Settings
+{
+    public interface IAppSettings
+    {
+    }
+}

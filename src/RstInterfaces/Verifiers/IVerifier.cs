@@ -1,0 +1,6 @@
+namespace RstInterfaces.Verifiers
+{
+    public interface IVerifier<T>
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace RstInterfaces.Verifiers
+{
+    public enum VerifiersEnum
+    {
+        PropertiesVerifier
+    }
+}

@@ -1,0 +1,6 @@
+namespace RstInterfaces.Volatile
+{
+    public interface IRstVolatile
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using RstInterfaces.ActivityManagement;
+
+namespace RstModels.ActivityManagement
+{
+    public class Context : IContext
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Autofac;
+
+namespace RstModels.Functionalities
+{
+    public class FunctionalitiesModule : Module
+    {
+    }
+}

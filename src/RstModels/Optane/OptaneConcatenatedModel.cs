@@ -1,0 +1,6 @@
+namespace RstModels.Optane
+{
+    public class OptaneConcatenatedModel
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using RST.Types;
+
+using RstInterfaces.Verifiers;
+
+namespace RstModels.Verifiers
+{
+    public class PropertiesVerifier : IVerifier<(ControllerFeaturesEnum, uint)>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RstViewModels.Components.DefaultDisk
+{
+    public class ATAPIDeviceViewModel
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RstViewModels.Components.Disk
+{
+    public class DiskActionsViewModel
+    {
+    }
+}

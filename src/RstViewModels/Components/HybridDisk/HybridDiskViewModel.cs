@@ -1,0 +1,6 @@
+namespace RstViewModels.Components.HybridDisk
+{
+    public class HybridDiskViewModel
+    {
+    }
+}

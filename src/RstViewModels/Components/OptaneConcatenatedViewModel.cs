@@ -1,0 +1,6 @@
+namespace RstViewModels.Components
+{
+    public class OptaneConcatenatedViewModel
+    {
+    }
+}

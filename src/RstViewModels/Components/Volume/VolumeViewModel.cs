@@ -1,0 +1,6 @@
+namespace RstViewModels.Components.Volume
+{
+    public class VolumeViewModel
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RstViewModels.Controller
+{
+    public class PortViewModel
+    {
+    }
+}
