@@ -23,11 +23,6 @@ namespace System.Management
 
         public ManagementObjectCollection Get()
         {
-            if (!_queryString.StartsWith(SELECT_ALL, StringComparison.OrdinalIgnoreCase))
-            {
-                throw new NotSupportedException(_queryString);
-            }
-
             var data = JObject.Parse(File.ReadAllText(Environment.GetEnvironmentVariable(DATA_VARIABLE)!));
             var instances = data[_queryString.Substring(SELECT_ALL.Length).Trim()] ?? new JArray();
 
