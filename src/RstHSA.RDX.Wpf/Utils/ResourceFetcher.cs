@@ -36,9 +36,9 @@ namespace RstHSA.RDX.Wpf.Utils
 
                 return Fetch(resource.Key);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                throw new ArgumentNullException();
+                throw new ArgumentException(ex.Message, nameof(value), ex);
             }
         }
 
