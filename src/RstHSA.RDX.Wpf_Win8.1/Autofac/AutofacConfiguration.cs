@@ -93,11 +93,8 @@ namespace RstHSA.RDX.Wpf.Autofac
             // Data
             _ = containerBuilder.RegisterType<WMIClient.WMIClient>().Keyed<IRstDataSource>(DataSourceType.Wmi).ExternallyOwned();
 
-            _ = containerBuilder.Register(c =>
-            {
-                var context = c.Resolve<IComponentContext>();
-                return new RstData(() => context.ResolveKeyed<IRstDataSource>(DataSourceType.Wmi), new DataListFactory());
-            }).As<IRstData>();
+            _ = containerBuilder.Register(c => new RstData(
+                c.ResolveKeyed<Func<IRstDataSource>>(DataSourceType.Wmi), new DataListFactory())).As<IRstData>();
 
             _ = containerBuilder.RegisterType<MockRstVolatile>().AsImplementedInterfaces();
             _ = containerBuilder.RegisterType<MockRstActions>().AsImplementedInterfaces();
