@@ -81,7 +81,6 @@ namespace RstHSA.RDX.Wpf
 
                 string storagePath = _appModel.StoragePath;
                 string productVersion = GetProductVersion();
-                var resourceFetcher = new ResourceFetcher();
 
                 AutofacConfiguration.Register(productVersion, storagePath);
 
@@ -137,8 +136,7 @@ namespace RstHSA.RDX.Wpf
                 return;
             }
 
-            StyleEnum enumValue = GetSystemStyle();
-            SetStyleDictionary(enumValue);
+            SetStyleDictionary(GetSystemStyle());
         }
 
         protected override void OnExit(ExitEventArgs e)
@@ -155,20 +153,20 @@ namespace RstHSA.RDX.Wpf
 
         private string GetProductVersion()
         {
-            var hasVersion = _appModel.Version;
-            if (hasVersion == null)
+            var version = _appModel.Version;
+            if (version == null)
             {
                 _logger.Warn("Unable to obtain package version");
                 return string.Empty;
             }
 
-            return hasVersion;
+            return version;
         }
 
         private void SetStyleDictionary(StyleEnum systemStyle)
         {
             var styleDictionary = new ResourceDictionary { Source = _appModel.GetStyleDictionaryUri(systemStyle) };
-            ((Current as App)!).Resources.MergedDictionaries[BRUSH_DICTIONARY_INDEX_RDX] = styleDictionary;
+            Current.Resources.MergedDictionaries[BRUSH_DICTIONARY_INDEX_RDX] = styleDictionary;
         }
 
         private StyleEnum GetSystemStyle()
