@@ -19,7 +19,7 @@ namespace RstHSA.RDX.Wpf.Utils
         {
             try
             {
-                return (string)typeof(Resources).GetProperty(key!.ToString(), BindingFlags.Static | BindingFlags.Public)!.GetValue(null)!;
+                return (string)typeof(Resources).GetProperty(key!, BindingFlags.Static | BindingFlags.Public)!.GetValue(null)!;
             }
             catch
             {
