@@ -81,7 +81,7 @@ namespace RstHSA.RDX.Wpf.Autofac
 
             // exceptions
             _ = containerBuilder.Register<IExceptionRaiser<HsaExceptionBase>>(
-                args => new ExceptionRaiser((ex, message, innerEx, isCritical) => new HsaException(ex, message, innerEx, isCritical),
+                ctx => new ExceptionRaiser((errorCode, message, innerEx, isCritical) => new HsaException(errorCode, message, innerEx, isCritical),
                                             comEx => new HsaException(comEx),
                                             rstDataEx => new HsaException(rstDataEx)));
             _ = containerBuilder
@@ -146,15 +146,15 @@ namespace RstHSA.RDX.Wpf.Autofac
 
             // Disk
             _ = containerBuilder.RegisterType<DiskViewModel>().AsImplementedInterfaces();
-            _ = containerBuilder.Register<Func<IDiskModel, IDiskViewModel>>(args =>
+            _ = containerBuilder.Register<Func<IDiskModel, IDiskViewModel>>(ctx =>
             {
-                var propFunc = args.Resolve<Func<IDiskModel, IDiskPropertiesViewModel>>();
-                var resourceFetcher = args.Resolve<IResourceFetcher>();
+                var propFunc = ctx.Resolve<Func<IDiskModel, IDiskPropertiesViewModel>>();
+                var resourceFetcher = ctx.Resolve<IResourceFetcher>();
                 return diskModel => new DiskViewModel(diskModel, propFunc, resourceFetcher);
             });
-            _ = containerBuilder.Register<Func<IDiskViewModel>>(args =>
+            _ = containerBuilder.Register<Func<IDiskViewModel>>(ctx =>
             {
-                var resourceFetcher = args.Resolve<IResourceFetcher>();
+                var resourceFetcher = ctx.Resolve<IResourceFetcher>();
                 return () => new DiskViewModel(resourceFetcher);
             });
 
